@@ -3,11 +3,9 @@ using Localization;
 using System;
 using System.Windows.Forms;
 using DarkUI.Controls;
-using DarkUI.Forms;
 using gdGCS;
 using gdGCS.GDMavlink;
 using MavLinkNet;
-using Translate;
 
 namespace PhaseOnePlugin
 {
