@@ -137,10 +137,10 @@ namespace gdGCS.Forms.CustomControls
     // A main button, a text box committed with Enter, and -/+ buttons that step the value.
     public class InteractiveTextBox : UserControl
     {
-        readonly Button mainButton = new Button { Dock = DockStyle.Left, Width = 60 };
+        readonly Button mainButton = new Button { Dock = DockStyle.Left, Width = 40 };
         readonly TextBox valueBox = new TextBox { Dock = DockStyle.Fill };
-        readonly Button decreaseButton = new Button { Dock = DockStyle.Right, Width = 24, Text = "-" };
-        readonly Button increaseButton = new Button { Dock = DockStyle.Right, Width = 24, Text = "+" };
+        readonly Button decreaseButton = new Button { Dock = DockStyle.Right, Width = 20, Text = "-" };
+        readonly Button increaseButton = new Button { Dock = DockStyle.Right, Width = 20, Text = "+" };
 
         public event EventHandler OnMainButtonClicked;
         public event EventHandler OnValueChanged;
