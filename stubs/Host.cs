@@ -65,11 +65,11 @@ namespace gdGCS
             Connected?.Invoke(instance, EventArgs.Empty);
         }
 
+        // The link object stays in MavConnection after a disconnect, only closed.
         public static void Disconnect()
         {
             instance.IsConnected = false;
             Disconnected?.Invoke(instance, EventArgs.Empty);
-            MavConnection = null;
         }
     }
 }
