@@ -1,9 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using gdGCS;
+using gdGCS.Forms.CustomControls;
+using gdGCS.GDMavlink;
+using MavLinkNet;
 using PhaseOnePlugin;
 using Xunit;
 
@@ -20,20 +24,44 @@ namespace PhaseOnePlugin.Tests
     {
         protected readonly PhaseOne Plugin = new PhaseOne();
         protected readonly PhaseOneDock Dock;
+        protected readonly MAVConnection Link = new MAVConnection();
         readonly Form window = new Form();
         readonly StringWriter output = new StringWriter();
         readonly TextWriter console = Console.Out;
+        readonly TextWriter printer;
 
         protected DockFixture()
         {
             Console.SetOut(output);
+            printer = Console.Out;
             Plugin.Run();
             Dock = (PhaseOneDock)Plugin.pluginUI;
             window.Controls.Add(Dock);
             window.Show();
         }
 
-        protected string Printed => output.ToString();
+        // Console.Out is synchronized on itself, and the link prints from other threads.
+        protected string Printed
+        {
+            get { lock (printer) return output.ToString(); }
+        }
+
+        protected void Receive(UasMessage message, byte componentId = 100) =>
+            Link.ReceivePacket(new MavLinkPacketBase { ComponentId = componentId, Message = message });
+
+        protected static UasDebugVect Vector(string name, float x, float y, float z) =>
+            new UasDebugVect { Name = name, X = x, Y = y, Z = z };
+
+        protected void Click(string buttonName) => ((Button)Dock.Controls.Find(buttonName, true)[0]).PerformClick();
+
+        protected InteractiveTextBox FocusBox => (InteractiveTextBox)Dock.Controls.Find("ITB_SetFocus", true)[0];
+
+        protected void ClickFocusButton(string text) => FocusBox.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+
+        // Enter in the focus box's text box commits its value.
+        protected void PressEnterInFocusBox() =>
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(FocusBox.Controls.OfType<TextBox>().Single(), new object[] { new KeyEventArgs(Keys.Enter) });
 
         protected string Row(int id) => Dock.Controls.Find("value" + id, true)[0].Text;
 
@@ -44,6 +72,14 @@ namespace PhaseOnePlugin.Tests
             while (!condition() && clock.Elapsed < TimeSpan.FromSeconds(10))
                 Application.DoEvents();
             Assert.True(condition(), "timed out; printed:\n" + Printed);
+        }
+
+        // Gives the 1 s timer time for a few ticks, for checks that nothing happens.
+        protected void PumpTicks()
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.Elapsed < TimeSpan.FromSeconds(2.5))
+                Application.DoEvents();
         }
 
         public void Dispose()
