@@ -40,10 +40,11 @@ namespace PhaseOnePlugin.Tests
             window.Show();
         }
 
-        // Console.Out is synchronized on itself, and the link prints from other threads.
+        // Console.Out is synchronized on itself, and the link prints from other threads. Lines end
+        // in "\n" whatever the platform.
         protected string Printed
         {
-            get { lock (printer) return output.ToString(); }
+            get { lock (printer) return output.ToString().Replace("\r", ""); }
         }
 
         protected void Receive(UasMessage message, byte componentId = 100) =>

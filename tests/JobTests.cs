@@ -125,7 +125,7 @@ namespace PhaseOnePlugin.Tests
             IX_Protocol.DoSendConfigure(Link, IX_Protocol.IX_EXPOSURE_MODE.AUTO_MODE, 1000, 28, 100, 1);
             IX_Protocol.DoSendConfigure(null, IX_Protocol.IX_EXPOSURE_MODE.MANUAL_MODE, 1, 1, 1, 1);
 
-            Assert.Equal("MESSAGE DigicamConfigure TargetSystem=7 TargetComponent=100 Mode=1 ShutterSpeed=1000 Aperture=28 Iso=100 ExposureType=1\n", Printed.Replace("\r", ""));
+            Assert.Equal("MESSAGE DigicamConfigure TargetSystem=7 TargetComponent=100 Mode=1 ShutterSpeed=1000 Aperture=28 Iso=100 ExposureType=1\n", Printed);
         }
     }
 }

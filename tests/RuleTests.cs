@@ -55,7 +55,7 @@ namespace PhaseOnePlugin.Tests
             MainView.Connect(new RefusingLink());
             Click("BTN_FormatSdCard");
             WaitFor(() => Printed.Contains("GCS: StorageFormat command failed."));
-            Assert.Contains("GCS: Card format command failed.\nCOMMAND STORAGE_FORMAT", Printed.Replace("\r", ""));
+            Assert.Contains("GCS: Card format command failed.\nCOMMAND STORAGE_FORMAT", Printed);
 
             Click("BTN_TriggerCamera");
             WaitFor(() => Printed.Contains("GCS: Camera trigger command failed"));
