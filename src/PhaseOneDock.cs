@@ -483,7 +483,7 @@ namespace PhaseOnePlugin
                 {
                     // The first parameter selects the state: 1f here, 0f in TurnPayload_Off. The
                     // other arguments are the same in both.
-                    gdGCS.MainView.MavConnection.DoCommand(default(MavLinkNet.MavCmd), 1f, 0, 0, 0, 0, 0, 0, 10);
+                    gdGCS.MainView.MavConnection.DoCommand(MavLinkNet.MavCmd.DO_TRIGGER_CONTROL, 1f, 0, 0, 0, 0, 0, 0, 10);
                 }));
             }
             catch 
@@ -500,7 +500,7 @@ namespace PhaseOnePlugin
             {
                 ThreadPool.QueueUserWorkItem(new WaitCallback(delegate (object state)
                 {
-                    gdGCS.MainView.MavConnection.DoCommand(default(MavLinkNet.MavCmd), 0f, 0, 0, 0, 0, 0, 0, 10);
+                    gdGCS.MainView.MavConnection.DoCommand(MavLinkNet.MavCmd.DO_TRIGGER_CONTROL, 0f, 0, 0, 0, 0, 0, 0, 10);
                 }));
             }
             catch

@@ -18,7 +18,8 @@ namespace MavLinkNet
         DO_DIGICAM_CONTROL = 203,
         PREFLIGHT_STORAGE = 245,
         STORAGE_FORMAT = 526,
-        SET_CAMERA_FOCUS = 532
+        SET_CAMERA_FOCUS = 532,
+        DO_TRIGGER_CONTROL = 2003
     }
 
     public enum MavType

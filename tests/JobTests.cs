@@ -67,9 +67,9 @@ namespace PhaseOnePlugin.Tests
         {
             MainView.Connect(Link);
             Click("BTN_TurnPayloadOn");
-            WaitFor(() => Printed.Contains("COMMAND 0 1 0 0 0 0 0 0 to 1/1"));
+            WaitFor(() => Printed.Contains("COMMAND DO_TRIGGER_CONTROL 1 0 0 0 0 0 0 to 1/1"));
             Click("BTN_TurnPayloadOff");
-            WaitFor(() => Printed.Contains("COMMAND 0 0 0 0 0 0 0 0 to 1/1"));
+            WaitFor(() => Printed.Contains("COMMAND DO_TRIGGER_CONTROL 0 0 0 0 0 0 0 to 1/1"));
         }
 
         [Fact]
