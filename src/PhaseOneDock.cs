@@ -277,8 +277,12 @@ namespace PhaseOnePlugin
     
         private void CreateGrid()
         {
-            // The existing labels are cleared first, so repeated resizes do not stack duplicate
-            // rows.
+            // The existing labels are disposed and cleared first, so repeated resizes do not stack
+            // duplicate rows or keep the old labels' window handles.
+            for (int i = this.ReporterTable.Controls.Count - 1; i >= 0; i--)
+            {
+                this.ReporterTable.Controls[i].Dispose();
+            }
             this.ReporterTable.Controls.Clear();
             this.ReporterTable.RowCount = 0;
             this.ReporterTable.ColumnCount = 2;

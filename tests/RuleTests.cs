@@ -40,13 +40,14 @@ namespace PhaseOnePlugin.Tests
         {
             MainView.Connect(Link);
             Receive(Vector("PH1_STORE", 10, 20, 30));
-            WaitFor(() => Row(10) == "10");
-            Assert.Null(Link.CurrentState.getDebugPacket("PH1_STORE"));
+            WaitFor(() => Row(12) == "30" && Link.CurrentState.getDebugPacket("PH1_STORE") == null);
 
             Receive(Vector("PH1_STORE", 11, 21, 31));
-            WaitFor(() => Row(10) == "11");
+            WaitFor(() => Row(12) == "31");
+            var oldLabel = Dock.Controls.Find("value10", true)[0];
             Dock.Width += 40;
             Assert.Equal(new[] { "11", "21", "31" }, new[] { Row(10), Row(11), Row(12) });
+            Assert.True(oldLabel.IsDisposed);
         }
 
         [Fact]
