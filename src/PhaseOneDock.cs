@@ -323,8 +323,10 @@ namespace PhaseOnePlugin
         }
         private void HookEvents()
         {
-            gdGCS.MainView.Connected += (sender, e) => { this.OnConnectEventHandle(); };
-            gdGCS.MainView.Disconnected += (sender, e) => { this.OnDisconnectEventHandle(); };
+            EventHandler onConnected = (sender, e) => { this.OnConnectEventHandle(); };
+            EventHandler onDisconnected = (sender, e) => { this.OnDisconnectEventHandle(); };
+            gdGCS.MainView.Connected += onConnected;
+            gdGCS.MainView.Disconnected += onDisconnected;
 
             // This matches the timer to a connection that already exists when the panel is
             // created. Connected events are handled only from here on.
@@ -345,9 +347,14 @@ namespace PhaseOnePlugin
             // written to ReportFields first: a value set only on a label would be lost on the next
             // resize.
             this.Resize += (sender, e) => { this.CreateGrid(); };
+            // A closed panel lets go of the host's static events and of the current link, so it
+            // does not come back to life on a later connect.
             this.WindowClosed += (sender, e) =>
             {
                 this.updateTimer.Enabled = false;
+                gdGCS.MainView.Connected -= onConnected;
+                gdGCS.MainView.Disconnected -= onDisconnected;
+                this.DisconnectFromMavlink();
             };
 
             this.BTN_TurnPayloadOn.Click += this.TurnPayload_On;
