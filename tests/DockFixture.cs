@@ -87,10 +87,8 @@ namespace PhaseOnePlugin.Tests
         {
             if (MainView.GetInstance().IsConnected)
                 MainView.Disconnect();
+            // Closing the window also unhooks the dock from MainView's static events.
             window.Close();
-            // Docks of earlier tests must not answer the next test's Connected event.
-            foreach (var name in new[] { "Connected", "Disconnected" })
-                typeof(MainView).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Console.SetOut(console);
         }
     }
