@@ -35,7 +35,7 @@ namespace PhaseOnePlugin
         private DarkButton BTN_TriggerCamera;
         private DarkButton BTN_FormatSdCard;
         private System.Timers.Timer updateTimer;
-        DateTime lastAltumHeartbeat = DateTime.MinValue;
+        DateTime lastCameraHeartbeat = DateTime.MinValue;
         private DarkButton BTN_TurnPayloadOn;
         private DarkButton BTN_TurnPayloadOff;
         private UasCameraCaptureStatus _camCaptureStatus;
@@ -146,11 +146,11 @@ namespace PhaseOnePlugin
                     this.UpdateValue(8, (int)(PH1_CL_ID.Y));
                     this.UpdateValue(9, (int)(PH1_CL_ID.Z));
                     gdGCS.MainView.MavConnection.CurrentState.clearDebugPacket("PH1_CL_ID");
-                } else if (lastAltumHeartbeat != DateTime.MinValue)
+                } else if (lastCameraHeartbeat != DateTime.MinValue)
                 {
                     // A heartbeat counts as current for 10 seconds. With the 1000 ms timer, about
                     // ten ticks without one switch the status row to "Connection Lost".
-                    if ((DateTime.Now - lastAltumHeartbeat).TotalSeconds < 10)
+                    if ((DateTime.Now - lastCameraHeartbeat).TotalSeconds < 10)
                     {    
                         this.UpdateValue(7, "PhaseOne");
                         this.UpdateValue(0, _cam_heart_beat.SystemStatus.ToString());
@@ -450,7 +450,7 @@ namespace PhaseOnePlugin
                     // _cam_heart_beat above is replaced by any heartbeat from component 100.
                     if (_cam_heart_beat.Type == MavType.Camera)
                     {
-                        lastAltumHeartbeat = DateTime.Now;
+                        lastCameraHeartbeat = DateTime.Now;
                     }
                     break;
 
