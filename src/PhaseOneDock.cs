@@ -259,14 +259,12 @@ namespace PhaseOnePlugin
 
         private bool ChangeValueByID(int id, string value)
         {
-            int haveIndex = -1;
-            haveIndex = this.ReportFields.FindIndex(s => s.Item1 == id);
+            int index = this.ReportFields.FindIndex(s => s.Item1 == id);
 
 
-            if (haveIndex >= 0)
+            if (index >= 0)
             {
-                String haveLabel = this.ReportFields[haveIndex].Item2;
-                this.ReportFields[haveIndex] = Tuple.Create(id, haveLabel, value);
+                this.ReportFields[index] = Tuple.Create(id, this.ReportFields[index].Item2, value);
             }
             else
             {
@@ -319,7 +317,7 @@ namespace PhaseOnePlugin
                     1, this.ReporterTable.RowCount - 1);
             }
             // There is one 20-pixel row per field, so the 16 fields give a table height of 320.
-            this.ReporterTable.Height = (int)(this.ReporterTable.RowCount * 20.0);
+            this.ReporterTable.Height = this.ReporterTable.RowCount * 20;
         }
         private void HookEvents()
         {
@@ -375,11 +373,10 @@ namespace PhaseOnePlugin
 
         private void SetFocusEvent(object sender, EventArgs e)
         {
-            InteractiveTextBox setFcousControl = (sender as InteractiveTextBox);
             float newDistance;
             // The value is parsed with the current culture. Text that does not parse, such as an
             // empty box, sends nothing.
-            if (!float.TryParse(setFcousControl.Value, out newDistance)) { return; }
+            if (!float.TryParse((sender as InteractiveTextBox).Value, out newDistance)) { return; }
 
             if (gdGCS.MainView.MavConnection == null) { return; }
 
@@ -437,15 +434,15 @@ namespace PhaseOnePlugin
 
         private void MavConnection_OnPacketReceived(object sender, MavLinkNet.MavLinkPacketBase e)
         {
-            MavLinkNet.UasMessage msgType = e.Message;
-            switch (msgType.MessageId)
+            MavLinkNet.UasMessage message = e.Message;
+            switch (message.MessageId)
             {
                 case ((int)MavLinkNet.MavMessage.Heartbeat):
                     // Only messages from component id 100 are taken. Heartbeats, capture status
                     // and capture results from other components are ignored.
                     if (e.ComponentId != 100) break;
 
-                    _cam_heart_beat = msgType as UasHeartbeat;
+                    _cam_heart_beat = message as UasHeartbeat;
                     // The timestamp moves only for heartbeats whose type is Camera, but
                     // _cam_heart_beat above is replaced by any heartbeat from component 100.
                     if (_cam_heart_beat.Type == MavType.Camera)
@@ -456,7 +453,7 @@ namespace PhaseOnePlugin
 
                 case ((int)MavLinkNet.MavMessage.CameraCaptureStatus):
                     if (e.ComponentId != 100) break;
-                    _camCaptureStatus = (UasCameraCaptureStatus)msgType;
+                    _camCaptureStatus = (UasCameraCaptureStatus)message;
                     // The capacity is cast to int, so any fraction is cut off. The image count
                     // goes into the successful captures row.
                     this.UpdateValue(11, (int)_camCaptureStatus.AvailableCapacity);
@@ -465,7 +462,7 @@ namespace PhaseOnePlugin
 
                 case ((int)MavLinkNet.MavMessage.CameraImageCaptured):
                     if (e.ComponentId != 100) break;
-                    UasCameraImageCaptured camImageCaptured = (UasCameraImageCaptured)msgType;
+                    UasCameraImageCaptured camImageCaptured = (UasCameraImageCaptured)message;
                     if (camImageCaptured.CaptureResult == 1)
                     {
                         // String.Join with an empty separator turns FileUrl into one string, which
