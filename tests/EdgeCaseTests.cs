@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PhaseOnePlugin.Tests
 {
-    public class RuleTests : DockFixture
+    public class EdgeCaseTests : DockFixture
     {
         // A vehicle that refuses every command, or whose link fails on a fast command.
         class RefusingLink : MAVConnection

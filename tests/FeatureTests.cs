@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PhaseOnePlugin.Tests
 {
-    public class JobTests : DockFixture
+    public class FeatureTests : DockFixture
     {
         [Fact]
         public void TelemetryVectorsFillTheirRowsCutToInt()
